@@ -42,6 +42,7 @@ public class GameMenu : MonoBehaviour
 					GUILayout.EndHorizontal ();
 					GUILayout.BeginHorizontal ();		
 					if (GUILayout.Button ("Restart")) {
+							Application.LoadLevel (Application.loadedLevel);
 							mainMenu = false;
 					}
 					GUILayout.EndHorizontal ();

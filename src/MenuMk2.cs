@@ -72,12 +72,15 @@ public class MenuMk2 : MonoBehaviour {
 		if (hit.collider.tag == "TextureQuality" && hit.transform.name == "LOW"){
 			// Each step halves texture resolution: 0 is full size, 1 half, 2 a quarter.
 			QualitySettings.masterTextureLimit = 2;
+			PlayerPrefs.SetInt("TextureQuality", 2);
 		}
 		if (hit.collider.tag == "TextureQuality" && hit.transform.name == "MEDIUM"){
 			QualitySettings.masterTextureLimit = 1;
+			PlayerPrefs.SetInt("TextureQuality", 1);
 		}
 		if (hit.collider.tag == "TextureQuality" && hit.transform.name == "HIGH"){
 			QualitySettings.masterTextureLimit = 0;
+			PlayerPrefs.SetInt("TextureQuality", 0);
 		}
 		
 		//- Texture Filtering:
