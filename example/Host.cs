@@ -34,9 +34,10 @@ public static class Host
 		CrossPlatformInput.buttonsDown = press == null ? new string[0] : new[] { press };
 		GUILayout.clicked = click;
 		GUILayout.shown.Clear();
-		foreach (var script in GameObject.FindObjectsOfType<MonoBehaviour>())
+		var scripts = GameObject.FindObjectsOfType<MonoBehaviour>();
+		foreach (var script in scripts)
 			script.SendMessage("Update");
-		foreach (var script in GameObject.FindObjectsOfType<MonoBehaviour>())
+		foreach (var script in scripts)
 			script.SendMessage("OnGUI");
 		if (Application.levelToLoad >= 0)
 			Load(Application.levelToLoad);

@@ -80,7 +80,7 @@ namespace UnityEngine
 	{
 		public static int RoundToInt (float f) => (int)Math.Round(f);
 		public static float Clamp01 (float value) => Math.Clamp(value, 0, 1);
-		static float Lerp (float a, float b, float t) => a + (b - a) * t;
+		public static float Lerp (float a, float b, float t) => a + (b - a) * t;
 
 		// Gradient noise: a pseudo-random unit gradient at each lattice point, blended smoothly.
 		public static float PerlinNoise (float x, float y)
@@ -129,9 +129,7 @@ namespace UnityEngine
 		{
 			int ix = Math.Clamp((int)x, 0, heightmapWidth - 2), iy = Math.Clamp((int)y, 0, heightmapHeight - 2);
 			float tx = Mathf.Clamp01(x - ix), ty = Mathf.Clamp01(y - iy);
-			float bottom = heights[iy, ix] + (heights[iy, ix + 1] - heights[iy, ix]) * tx;
-			float top = heights[iy + 1, ix] + (heights[iy + 1, ix + 1] - heights[iy + 1, ix]) * tx;
-			return bottom + (top - bottom) * ty;
+			return Mathf.Lerp(Mathf.Lerp(heights[iy, ix], heights[iy, ix + 1], tx), Mathf.Lerp(heights[iy + 1, ix], heights[iy + 1, ix + 1], tx), ty);
 		}
 
 		// x and y run from 0 to 1 across the terrain.
