@@ -110,6 +110,7 @@ public class JobTests
 		Assert.True(menu.mainMenu);
 		Host.Frame(click: "Restart");
 		Assert.False(menu.mainMenu);
+		Assert.Equal(1, Application.loadedLevel);
 		Assert.NotSame(menu, Find<GameMenu>());
 		Host.Frame(click: "Resume");
 		Assert.False(Find<GameMenu>().mainMenu);
