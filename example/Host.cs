@@ -60,6 +60,7 @@ public static class Host
 			for (int x = 17; x < 33; x++)
 				heights[y, x] = 2 * (x - 16);
 		var terrain = new GameObject("Terrain").AddComponent<Terrain>();
+		terrain.treeDistance = 2000; terrain.treeBillboardDistance = 50; terrain.detailObjectDistance = 80; terrain.detailObjectDensity = 1;
 		terrain.terrainData = new TerrainData { heights = heights, alphamapWidth = 16, alphamapHeight = 16, alphamapLayers = 4 };
 		terrain.gameObject.AddComponent<AssignSplatMap>().terrain = terrain;
 		terrain.gameObject.AddComponent<SetTerrain>();

@@ -22,7 +22,7 @@ public class AssignSplatMap : MonoBehaviour
 				splat[0] = 0.5f;
 				splat[1] = Mathf.Clamp01((td.heightmapHeight - h));
 				splat[2] = 1.0f - Mathf.Clamp01(steepness*steepness/(td.heightmapHeight/5.0f));
-				splat[3] = Mathf.PerlinNoise(Random.Range(0, 208309), Random.Range(0, 388291304));
+				splat[3] = Mathf.PerlinNoise(Random.Range(0f, 208309f), Random.Range(0f, 388291304f));
 				float sum = splat.Sum();
 				// Normalised so the layer weights of each texel add up to 1.
 				for(int i=0;i<td.alphamapLayers;i++) {

@@ -88,6 +88,9 @@ public class Meta : MonoBehaviour {
 			GUILayout.BeginHorizontal();
 			if (GUILayout.Button ("Main Menu"))
 			{
+				// The menu level has no Meta to undo the pause, so time and sound restart here.
+				Time.timeScale = 1;
+				AudioListener.pause = false;
 				Application.LoadLevel(0);
 				gameMenu = false;
 				

@@ -4,13 +4,13 @@ public class SetTerrain : MonoBehaviour {
 	public bool AnisoEnabled;
 
 	void Start() {
-		// Missing keys read as 0, so unset preferences give zero distances and density.
-		Terrain.activeTerrain.treeDistance = PlayerPrefs.GetInt("TreeDistance");
-		Terrain.activeTerrain.treeBillboardDistance = PlayerPrefs.GetInt("TreeBillboardDistance");
-		Terrain.activeTerrain.detailObjectDensity = PlayerPrefs.GetFloat("GrassDensity");
-		Terrain.activeTerrain.detailObjectDistance = PlayerPrefs.GetInt("GrassDistance");
+		// An unset distance or density keeps the scene's value rather than reading as 0.
+		Terrain.activeTerrain.treeDistance = PlayerPrefs.GetInt("TreeDistance", (int)Terrain.activeTerrain.treeDistance);
+		Terrain.activeTerrain.treeBillboardDistance = PlayerPrefs.GetInt("TreeBillboardDistance", (int)Terrain.activeTerrain.treeBillboardDistance);
+		Terrain.activeTerrain.detailObjectDensity = PlayerPrefs.GetFloat("GrassDensity", Terrain.activeTerrain.detailObjectDensity);
+		Terrain.activeTerrain.detailObjectDistance = PlayerPrefs.GetInt("GrassDistance", (int)Terrain.activeTerrain.detailObjectDistance);
 		
-		QualitySettings.shadowDistance = PlayerPrefs.GetInt("ShadowDistance");
+		QualitySettings.shadowDistance = PlayerPrefs.GetInt("ShadowDistance", (int)QualitySettings.shadowDistance);
 		QualitySettings.shadowCascades = PlayerPrefs.GetInt("ShadowCascades");
 		QualitySettings.antiAliasing = PlayerPrefs.GetInt("AntiAliasing");
 		// Each step halves texture resolution; 0 keeps full size.

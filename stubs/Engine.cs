@@ -95,8 +95,9 @@ namespace UnityEngine
 		static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
 		public static void SetInt (string key, int value) => prefs[key] = value;
 		public static void SetFloat (string key, float value) => prefs[key] = value;
-		public static int GetInt (string key) => prefs.TryGetValue(key, out var value) && value is int i ? i : 0;
-		public static float GetFloat (string key) => prefs.TryGetValue(key, out var value) && value is float f ? f : 0;
+		public static void DeleteAll () => prefs.Clear();
+		public static int GetInt (string key, int defaultValue = 0) => prefs.TryGetValue(key, out var value) && value is int i ? i : defaultValue;
+		public static float GetFloat (string key, float defaultValue = 0) => prefs.TryGetValue(key, out var value) && value is float f ? f : defaultValue;
 	}
 
 	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }

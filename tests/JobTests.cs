@@ -18,6 +18,8 @@ public class JobTests
 			for (int y = 0; y < 16; y++)
 				Assert.Equal(1, maps[x, y, 0] + maps[x, y, 1] + maps[x, y, 2] + maps[x, y, 3], 4);
 		Assert.True(maps[4, 12, 2] < maps[4, 2, 2]);
+		// Layer 3 is noise over layer 0's fixed 0.5, so their ratio must vary between texels.
+		Assert.True(Enumerable.Range(0, 16).Select(x => maps[x, 0, 3] / maps[x, 0, 0]).Distinct().Count() > 1);
 	}
 
 	[Fact]
@@ -39,6 +41,12 @@ public class JobTests
 	[Fact]
 	public void SettingsSavedOnTheBoardAreRestoredOnTheNextLevel ()
 	{
+		PlayerPrefs.DeleteAll();
+		QualitySettings.shadowDistance = 150;
+		Host.Load(1);
+		Assert.Equal(2000, Terrain.activeTerrain.treeDistance);
+		Assert.Equal(1, Terrain.activeTerrain.detailObjectDensity);
+		Assert.Equal(150, QualitySettings.shadowDistance);
 		Host.Load(2);
 		Host.Frame(Host.At("TextureQuality/LOW"));
 		Host.Frame(Host.At("TreeDistances/MEDIUM"));
@@ -94,6 +102,8 @@ public class JobTests
 		Host.Frame(press: "PauseGame");
 		Host.Frame(click: "Main Menu");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]
