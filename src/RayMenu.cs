@@ -35,7 +35,7 @@ public class RayMenu : MonoBehaviour {
 			
 		}
 		
-		Ray ray=Camera.main.ScreenPointToRay((Vector3)touchPosition);//Get touch position
+		Ray ray=Camera.main.ScreenPointToRay(touchPosition);//Get touch position
 		RaycastHit hit=new RaycastHit();
 		
 		// Only colliders within 100 units are hit.
